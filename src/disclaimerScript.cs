@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class disclaimerScript : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	/// <summary>
+	/// Any tap on this object's collider loads the splash screen scene.
+	/// </summary>
+	void OnMouseDown(){
+		Application.LoadLevel("BarTapSplashScreen");
+	}
+}
