@@ -29,6 +29,8 @@ public class CamScript : MonoBehaviour {
 		positions [2] = howTo;
 		positions [3] = ardoise;
 		positions [4] = cashMachine;
+		// The owned flags start all 0: musics 0 to 4, themes 2 and 3 at 7 and 8.
+		if (PlayerPrefsX.GetIntArray ("ObjectsB").Length == 0) PlayerPrefsX.SetIntArray ("ObjectsB", new int[9]);
 		Debug.Log (PlayerPrefs.GetInt ("NbGame"));
 		// Counts scene starts and shows an interstitial on every third one: counts 0 and 1 go up
 		// by one, and at 2 the ad shows and the count resets.

@@ -20,7 +20,7 @@ public class PopCashScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Static price and iconId are pushed into the button and labels every frame.
-		But.GetComponent<cashButScript>().id = iconId;
+		BuyScript.id = iconId;
 
 		Description.text = description;
 		Price.text = price.ToString();

@@ -28,7 +28,7 @@ public class coaster : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Resets the game counter and hides both tips at zero scale so Update can grow them.
-		Gamecontroller.GameCount = 0;
+		colManager.GameCount = 0;
 		popUp.active = false;
 		flipt = false;
 		shopTips.transform.localScale = new Vector3(0f,0f,0f);

@@ -43,7 +43,7 @@ public class guiHandlerScript : MonoBehaviour {
 			
 			// Placeholder swap happens only on repaint: cleared when focus matches it, refilled
 			// when empty.
-			if (Event.current.type == EventType.repaint) {
+			if (UnityEngine.Event.current.type == EventType.repaint) {
 				if(GUI.GetNameOfFocusedControl() == _default){
 					if(Players[i] == _default){
 						Players[i] = string.Empty;

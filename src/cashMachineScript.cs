@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// The bar menu's cash machine: a tap plays its sound and toggles the static flag CamScript reads to move
+/// the camera.
+/// </summary>
+public class cashMachineScript : MonoBehaviour {
+	public static bool clicked = false;
+	public AudioClip son;
+
+	void OnMouseDown()
+	{
+		audio.PlayOneShot(son,SoundBut.vol);
+		clicked =!clicked;
+	}
+}
