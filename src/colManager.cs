@@ -70,8 +70,8 @@ public class colManager : MonoBehaviour {
 	}
 
 	void Drink(BioDrinkScript slot) {
-		// Twice the points in the states multiplicateurScript shows.
 		int earned = slot.getScore();
+		// Twice the points in the states multiplicateurScript shows.
 		if (HeyGorgeous || special || (alcoolLevel > 100 && alcoolLevel < 120)) {
 			earned *= 2;
 		}
