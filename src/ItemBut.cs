@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// One item of the shop: a tap fills the popup with its price, description and preview. The id is
-/// its place in ObjectsB: musics 0 to 4, themes 2 and 3 at 7 and 8.
+/// One item of the shop: a tap fills the popup with its price, description and preview, and shows
+/// it. The id is its place in ObjectsB: musics 0 to 4, themes 2 and 3 at 7 and 8.
 /// </summary>
 public class ItemBut : MonoBehaviour {
 	public int id;
@@ -14,6 +14,7 @@ public class ItemBut : MonoBehaviour {
 		PopCashScript.iconId = id;
 		PopCashScript.price = price;
 		popUp.GetComponent<PopCashScript>().description = description;
+		popUp.SetActive(true);
 		// A music plays its preview; a theme shows its picture.
 		if (id < 5) {
 			ImgScript.Player = true;

@@ -29,6 +29,11 @@ namespace UnityEngine {
 
 		public bool activeSelf { get; private set; }
 
+		// Active, and so is every object above it.
+		public bool activeInHierarchy {
+			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+		}
+
 		public GameObject(string name) {
 			this.name = name;
 			activeSelf = true;
@@ -68,8 +73,8 @@ namespace UnityEngine {
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 
-		// Calls the method of that name on every script of an active object, as a tap
-		// (OnMouseDown) or a landing (OnCollisionEnter) does.
+		// Calls the method of that name on every script of an object active in the hierarchy, as
+		// a tap (OnMouseDown) or a landing (OnCollisionEnter) does.
 		public void SendMessage(string methodName) {
 			foreach (Component c in components.ToArray()) {
 				Engine.Call(c, methodName);
@@ -77,7 +82,7 @@ namespace UnityEngine {
 		}
 
 		public static GameObject Find(string name) {
-			return Engine.objects.Find(o => o.activeSelf && o.name == name);
+			return Engine.objects.Find(o => o.activeInHierarchy && o.name == name);
 		}
 	}
 
@@ -108,6 +113,7 @@ namespace UnityEngine {
 	}
 
 	public class Transform : Component {
+		public Transform parent;
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1f, 1f, 1f);
@@ -586,7 +592,7 @@ namespace UnityEngine {
 		}
 
 		static bool Live(Component c) {
-			return !c.gameObject.destroyed && c.gameObject.activeSelf;
+			return !c.gameObject.destroyed && c.gameObject.activeInHierarchy;
 		}
 
 		internal static void Remove(GameObject o) {

@@ -16,17 +16,28 @@ public class ShopTests : World {
 		PlayerPrefsX.SetIntArray("ObjectsB", owned);
 	}
 
+	// The popup starts hidden, as the scene holds it, with its Buy button, preview, labels and
+	// bought mark under it.
 	[Fact]
-	public void Shop_item_fills_the_popup_and_previews_its_music_or_theme() {
+	public void Shop_popup_shows_the_tapped_item_and_buys_it_once_when_the_wallet_covers_it() {
 		PopCashScript popUp = Add<PopCashScript>();
+		BuyScript buy = Add<BuyScript>();
 		ImgScript preview = Add<ImgScript>();
+		foreach (Component c in new Component[] { buy, preview, popUp.Description, popUp.Price }) c.transform.parent = popUp.transform;
+		buy.bougth.transform.parent = buy.transform;
+		popUp.gameObject.SetActive(false);
 		ItemBut music = Add<ItemBut>(), theme = Add<ItemBut>();
 		music.id = 3;
 		music.price = 300;
 		music.description = "Disco";
 		theme.id = 8;
 		music.popUp = theme.popUp = popUp.gameObject;
+		PlayerPrefs.SetInt("Wallet", 299);
 		Frames(1);
+		Tap(buy);
+		Frames(1);
+		Assert.False(buy.gameObject.activeInHierarchy);
+		Assert.Equal(new int[9], PlayerPrefsX.GetIntArray("ObjectsB"));
 		Tap(music);
 		Frames(1);
 		Assert.Equal(new[] { "300", "Disco" }, new[] { popUp.Price.text, popUp.Description.text });
@@ -39,19 +50,6 @@ public class ShopTests : World {
 		Tap(preview);
 		Frames(1);
 		Assert.True(preview.mainTheme.audio.enabled);
-		Tap(theme);
-		Frames(1);
-		Assert.Same(preview.themes[1], SpriteOf(preview));
-		Assert.Equal(8, BuyScript.id);
-	}
-
-	[Fact]
-	public void Buy_needs_a_wallet_that_covers_the_price_and_an_item_not_owned() {
-		BuyScript buy = Add<BuyScript>();
-		PopCashScript.price = 300;
-		BuyScript.id = 2;
-		PlayerPrefs.SetInt("Wallet", 299);
-		Frames(1);
 		Tap(buy);
 		Frames(1);
 		Assert.Equal(299, PlayerPrefs.GetInt("Wallet"));
@@ -65,9 +63,13 @@ public class ShopTests : World {
 		Tap(buy);
 		Frames(1);
 		Assert.Equal(400, PlayerPrefs.GetInt("Wallet"));
-		Assert.Equal(new[] { 0, 0, 1, 0, 0, 0, 0, 0, 0 }, PlayerPrefsX.GetIntArray("ObjectsB"));
+		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0, 0, 0, 0 }, PlayerPrefsX.GetIntArray("ObjectsB"));
 		Assert.True(buy.bougth.activeSelf);
 		Assert.Same(buy.nBuy, SpriteOf(buy));
+		Tap(theme);
+		Frames(1);
+		Assert.Same(preview.themes[1], SpriteOf(preview));
+		Assert.Equal(8, BuyScript.id);
 	}
 
 	[Fact]
@@ -129,8 +131,20 @@ public class ShopTests : World {
 			Assert.Same(theme == 1 ? barman.classic[0] : barman.hawaian[0], SpriteOf(barman));
 			Own(7);
 			Application.LoadLevel("BarTapSplashScreen");
-			Add<themeScript>(typeof(TextMesh));
+			choice = Add<themeScript>(typeof(TextMesh));
 			Frames(1);
+		}
+		// Theme 3 shows its toilet sign only once it is owned.
+		Tap(choice);
+		for (int owned = 0; owned <= 1; owned++) {
+			Frames(1);
+			Application.LoadLevel("BarTapMainTest");
+			wcScript sign = Add<wcScript>();
+			Frames(1);
+			Assert.Same(sign.sprites[owned], SpriteOf(sign));
+			Own(8);
+			Application.LoadLevel("BarTapSplashScreen");
+			Add<themeScript>(typeof(TextMesh));
 		}
 	}
 }
