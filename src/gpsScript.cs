@@ -21,9 +21,7 @@ public class gpsScript : MonoBehaviour {
 		
 		if (maxWait < 1) {
 			print("Timed out");
-		}
-		
-		if (Input.location.status == LocationServiceStatus.Failed) {
+		} else if (Input.location.status == LocationServiceStatus.Failed) {
 			print("Unable to determine device location");
 		} else {
 			guiText.text= "Location: " 

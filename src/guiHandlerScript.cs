@@ -39,12 +39,13 @@ public class guiHandlerScript : MonoBehaviour {
 			style.fontSize = (Screen.height)/20;
 			// Each field sits a tenth of screen height below the last and takes at most 15
 			// characters.
+			GUI.SetNextControlName("Player"+(i+1).ToString());
 			Players[i] = GUI.TextArea(new Rect(Screen.width/2, Screen.height/5+i*Screen.height/10, Screen.width/5f, Screen.height/10), Players[i], 15,style);
 			
-			// Placeholder swap happens only on repaint: cleared when focus matches it, refilled
-			// when empty.
+			// Placeholder swap happens only on repaint: cleared when this field has the focus,
+			// refilled when empty.
 			if (UnityEngine.Event.current.type == EventType.repaint) {
-				if(GUI.GetNameOfFocusedControl() == _default){
+				if(GUI.GetNameOfFocusedControl() == "Player"+(i+1).ToString()){
 					if(Players[i] == _default){
 						Players[i] = string.Empty;
 					}

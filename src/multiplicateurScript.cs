@@ -21,7 +21,7 @@ public class multiplicateurScript : MonoBehaviour {
 			GetComponent<SpriteRenderer> ().sprite = sprites [1];
 		} else if (colManager.alcoolLevel > 100f && colManager.alcoolLevel < 120f) {
 			GetComponent<SpriteRenderer> ().sprite = sprites [2];
-		} else if (colManager.alcoolLevel > 120f) {
+		} else if (colManager.alcoolLevel >= 120f) {
 			GetComponent<SpriteRenderer> ().sprite = sprites [3];
 		} else {
 			GetComponent<SpriteRenderer> ().sprite = null;

@@ -11,7 +11,7 @@ public class scoreDrink : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		targY = Screen.height / 2;
 	}
 
 	void OnGUI (){
@@ -32,7 +32,6 @@ public class scoreDrink : MonoBehaviour {
 
 		PointPosition =transform.position + new Vector3 (Random.Range (-1, 1), 0, Random.Range (-1, 1));
 		
-		targY = Screen.height / 2;
 		targY -= Time.deltaTime * 200f;
 	}
 }

@@ -254,11 +254,14 @@ namespace UnityEngine {
 		public static Color color = Color.white;
 		static GUISkin current = new GUISkin();
 		static GUISkin builtIn = current;
-		// The labels drawn in the last frame, and what the host typed into the nth text field of
-		// the next frame.
+		// The labels drawn in the last frame, what the host typed into the nth text field of the
+		// next frame, and the text field the player clicked into (-1: none).
 		public static List<(Rect position, string text, Color color)> labels = new List<(Rect, string, Color)>();
 		public static Dictionary<int, string> typed = new Dictionary<int, string>();
+		public static int focused = -1;
 		internal static int field;
+		static Dictionary<int, string> names = new Dictionary<int, string>();
+		static string nextName = "";
 
 		// Setting no skin goes back to the built-in one.
 		public static GUISkin skin {
@@ -272,6 +275,8 @@ namespace UnityEngine {
 
 		public static string TextArea(Rect position, string text, int maxLength) {
 			string t;
+			names[field] = nextName;
+			nextName = "";
 			if (typed.Remove(field++, out t)) {
 				text = t.Length > maxLength ? t.Substring(0, maxLength) : t;
 			}
@@ -283,11 +288,12 @@ namespace UnityEngine {
 		}
 
 		public static void SetNextControlName(string name) {
+			nextName = name;
 		}
 
-		// No named control ever holds the focus here.
 		public static string GetNameOfFocusedControl() {
-			return "";
+			string name;
+			return names.TryGetValue(focused, out name) ? name : "";
 		}
 	}
 

@@ -47,6 +47,7 @@ public class LayoutTests : World {
 		Assert.True(GUI.labels.Last(l => l.text == "+55").position.y < y - 90f);
 		Assert.Equal(1f, flight.transform.position.z, 1);
 		Assert.True(GUI.labels.Last(l => l.text == "+50").color.a >= 1f);
+		Assert.True(GUI.labels.Last(l => l.text == "+50").position.y < Screen.height / 2 - 90f);
 		Frames(60);
 		Assert.True(GUI.labels.Last(l => l.text == "+50").color.a <= 0f);
 		Frames(120);

@@ -176,6 +176,9 @@ public class MenuTests : World {
 		Tap(count);
 		Frames(1);
 		Assert.Equal(new[] { "Your BarTag", "Zed", "Your BarTag", "" }, guiHandlerScript.Players);
+		GUI.focused = 0;
+		Frames(1);
+		Assert.Equal(new[] { "", "Zed", "Your BarTag", "" }, guiHandlerScript.Players);
 		GUI.typed[0] = "Ann";
 		GUI.typed[2] = " ";
 		Tap(gender);
