@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 26 of JOBS.md: where things stand and how they move when a level starts or on a tap.
+// Where things stand and how they move when a level starts or on a tap.
 public class LayoutTests : World {
 
 	[Fact]

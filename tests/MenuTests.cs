@@ -5,7 +5,7 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
-// The logo, the bar menu and its screens: jobs 1 to 8, 16 and 20 to 25 of JOBS.md.
+// The logo, the bar menu and its screens.
 public class MenuTests : World {
 
 	[Fact]

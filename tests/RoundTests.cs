@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// A round, as the start builds it: jobs 9 to 15 and 27 of JOBS.md, and the round's rules.
+// A round, as the start builds it, and the round's rules.
 public class RoundTests : World {
 	colManager round;
 

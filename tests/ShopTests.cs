@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// The shop, the musics and the bar themes: jobs 17 to 19 of JOBS.md, from a first start of the bar
-// menu, where CamScript writes the owned flags.
+// The shop, the musics and the bar themes, from a first start of the bar menu, where CamScript
+// writes the owned flags.
 public class ShopTests : World {
 
 	public ShopTests() {
