@@ -169,7 +169,7 @@ public class BioDrinkScript : MonoBehaviour {
 	void OnGUI() {
 		// Point starts at -20, so no label is drawn until something sets it to zero or more.
 		if (Point >= 0) {
-			Vector3 targetPos = Camera.main.camera.WorldToScreenPoint(PointPosition );
+			Vector3 targetPos = Camera.main.WorldToScreenPoint(PointPosition );
 			// Alpha is 1 - (GetHitEffect - 50)/7, so it is above 1 until GetHitEffect passes 50
 			// and reaches 0 at 57.
 			GUI.color = new Color(1,1,1,1-(GetHitEffect-50)/7);

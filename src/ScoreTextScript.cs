@@ -34,7 +34,7 @@ public class ScoreTextScript : MonoBehaviour {
 		for(int i = 0; i < 10 ; i++)
 		{
 			// Reads keys 0HScoreName/0HScore through 9; missing keys show an empty name and 0.
-			scores[i].GetComponent<TextMesh>().text = PlayerPrefs.GetString(i+"HScoreName") + ": " + PlayerPrefs.GetInt(i+"HScore").ToString();
+			scores[i].text = PlayerPrefs.GetString(i+"HScoreName") + ": " + PlayerPrefs.GetInt(i+"HScore").ToString();
 		}
 
 

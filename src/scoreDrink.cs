@@ -15,7 +15,7 @@ public class scoreDrink : MonoBehaviour {
 	}
 
 	void OnGUI (){
-		Vector3 temp = Camera.main.camera.WorldToScreenPoint (PointPosition);
+		Vector3 temp = Camera.main.WorldToScreenPoint (PointPosition);
 		// Rises 30 per second; alpha stays at 1 until 50 (about 1.7 s), reaching 0 at 57 (1.9 s).
 		GetHitEffect += Time.deltaTime *30 ;
 		GUI.color =new Color (1, 1, 1, 1 - (GetHitEffect -50 )/ 7);

@@ -93,7 +93,6 @@ namespace UnityEngine {
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
 
 		public T GetComponent<T>() where T : Component {
 			return gameObject.GetComponent<T>();
