@@ -85,10 +85,9 @@ public class CamScript : MonoBehaviour {
 
 
 	void move(Transform target) {
-		Transform from = this.transform;
 		// Eases a fixed share of the remaining distance each frame, so the camera slows as it
 		// nears the target. With timeScale 0 it stops.
-		this.transform.position = Vector3.Lerp(from.position, target.position, Time.deltaTime * (Time.timeScale/transitionDuration) * 15);
-		this.transform.rotation = Quaternion.Slerp(from.rotation, target.rotation, Time.deltaTime * (Time.timeScale/transitionDuration) * 15);
+		this.transform.position = Vector3.Lerp(this.transform.position, target.position, Time.deltaTime * (Time.timeScale/transitionDuration) * 15);
+		this.transform.rotation = Quaternion.Slerp(this.transform.rotation, target.rotation, Time.deltaTime * (Time.timeScale/transitionDuration) * 15);
 	}
 }

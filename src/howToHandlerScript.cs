@@ -42,11 +42,9 @@ public class howToHandlerScript : MonoBehaviour {
 
 
 	void move(Transform obj, Transform target){
-		Transform start = obj.transform;
-		
-		// start is obj itself, so each frame covers a fraction of what remains: at 2.5 s,
-		// timeScale 1 and 1/60 s frames, t = 0.0167 * 0.4 * 15 = 0.1.
-		obj.position = Vector3.Lerp(start.position, target.position, Time.deltaTime*(Time.timeScale/transitionDuration)*15);
-		obj.rotation = Quaternion.Slerp(start.rotation, target.rotation, Time.deltaTime*(Time.timeScale/transitionDuration)*15);
+		// obj eases from where it stands, so each frame covers a fraction of what remains: at
+		// 2.5 s, timeScale 1 and 1/60 s frames, t = 0.0167 * 0.4 * 15 = 0.1.
+		obj.position = Vector3.Lerp(obj.position, target.position, Time.deltaTime*(Time.timeScale/transitionDuration)*15);
+		obj.rotation = Quaternion.Slerp(obj.rotation, target.rotation, Time.deltaTime*(Time.timeScale/transitionDuration)*15);
 	}
 }
